@@ -11,7 +11,7 @@ public class ChartboostAdListener : MonoBehaviour {
 	private void Awake(){
 		ChartboostAdAgent.RetainGameObject (ref _instanceFound, gameObject);
 		//Create an instance of ChartboostAd in order to Start it running
-		ChartboostAd instance = ChartboostAd.Instance ();
+		ChartboostAd.Instance ();
 	}
 
 	private void OnEnable() {
